@@ -1,0 +1,9 @@
+namespace SlimAtt
+{
+    public class AttToDb
+    {
+        public AttToDb(string ConnStr)
+        {
+        }
+    }
+}
