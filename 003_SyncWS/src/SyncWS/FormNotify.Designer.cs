@@ -59,6 +59,7 @@ namespace SyncWS
             // 
             // notifyIcon1
             // 
+            this.notifyIcon1.ContextMenuStrip = this.contextMenuStrip1;
             this.notifyIcon1.Icon = ((System.Drawing.Icon)(resources.GetObject("notifyIcon1.Icon")));
             this.notifyIcon1.Text = "סינכרון שעון נוכחות";
             this.notifyIcon1.Visible = true;

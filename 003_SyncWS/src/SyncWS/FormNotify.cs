@@ -24,6 +24,19 @@ namespace SyncWS
         NotifyIcon Ntfy;
         int SyncSecToStart;
 
+        public FormNotify()
+        {
+            InitializeComponent();
+            Ntfy = notifyIcon1;
+            CDGS = new ClassDbGetSet();
+            CN = new SqlConnection(ClassPubVars.ConnStr);
+            CN2 = new SqlConnection(ClassPubVars.ConnStr);
+            CDB = new ClassDB();
+            sMath = new ClassDates();
+            axCZKEM1 = new CZKEM();
+            slimZkem = new TimeAttDevice(axCZKEM1, ClassPubVars.IPAddress, ClassPubVars.PortNumber, ClassPubVars.ConnStr, ClassPubVars.CompName);
+        }
+
         /// <summary>
         /// Refreshes the tray icon and menu check from ClassPubVars.AllowAutoSync, then, only while
         /// auto sync is on, warns about rows in WorkSched_Hours before today that lack HourIn or

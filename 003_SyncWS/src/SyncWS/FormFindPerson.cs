@@ -1,0 +1,40 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Windows.Forms;
+using SlimGrid;
+
+namespace SyncWS
+{
+    /// <summary>
+    /// The employee index: the Workers whose number or name holds the text typed.
+    /// </summary>
+    public partial class FormFindPerson : Form
+    {
+        public FormFindPerson()
+        {
+            InitializeComponent();
+        }
+
+        private void FormFindPerson_Load(object sender, EventArgs e)
+        {
+            textBoxFind_TextChanged(sender, e);
+        }
+
+        private void textBoxFind_TextChanged(object sender, EventArgs e)
+        {
+            string Sql = "select WorkerNum,Name,Family,WorkerID,StatusCode from Workers where WorkerNum like @Find or Name like @Find or Family like @Find order by WorkerNum";
+            SqlDataAdapter DA = new SqlDataAdapter(Sql, ClassPubVars.ConnStr);
+            DA.SelectCommand.Parameters.AddWithValue("@Find", "%" + textBoxFind.Text + "%");
+            DataTable TB = new DataTable();
+            DA.Fill(TB);
+            dataGridView1.DataSource = TB;
+            ClassGrids CG = new ClassGrids("he", ClassPubVars.CompName, null, "Text");
+            CG.UpColInGrid(dataGridView1, "WorkerNum", "מספר עובד", 60, "Arial", 8, "", true);
+            CG.UpColInGrid(dataGridView1, "Name", "שם", 100, "Arial", 8, "", true);
+            CG.UpColInGrid(dataGridView1, "Family", "משפחה", 100, "Arial", 8, "", true);
+            CG.UpColInGrid(dataGridView1, "WorkerID", "ת.ז.", 90, "Arial", 8, "", true);
+            CG.UpColInGrid(dataGridView1, "StatusCode", "סטטוס", 50, "Arial", 8, "", true);
+        }
+    }
+}
