@@ -14,7 +14,7 @@ namespace SlimErrors
             }
             // The name is built from the current date, so all entries from one day go into the
             // same file.
-            string fileName = FolderName + "\\" + System.DateTime.Now.ToString("yyyy-dd-MM") + "_ErrorLog.txt";
+            string fileName = System.IO.Path.Combine(FolderName, System.DateTime.Now.ToString("yyyy-dd-MM") + "_ErrorLog.txt");
             string textStr = "Time: " + System.DateTime.Now.ToString("HH:mm:ss");
             if (clientIp != null) textStr += " | Ip: " + clientIp;
             if (Function != "") textStr += " | Function: " + Function;
