@@ -146,6 +146,18 @@ namespace SyncWS
             return WorkerApproveWork;
         }
 
+        /// <summary>
+        /// The rows that Sql returns, given its one parameter.
+        /// </summary>
+        public DataTable GetTable(string Sql, string ParamName, object Value)
+        {
+            SqlDataAdapter DA = new SqlDataAdapter(Sql, ClassPubVars.ConnStr);
+            DA.SelectCommand.Parameters.AddWithValue(ParamName, Value);
+            DataTable TB = new DataTable();
+            DA.Fill(TB);
+            return TB;
+        }
+
         public void SynNotifyiconSetteing(NotifyIcon NI, bool Enable)
         {
             if (Enable)

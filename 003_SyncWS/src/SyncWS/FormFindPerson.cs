@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using SlimGrid;
 
@@ -24,11 +22,7 @@ namespace SyncWS
         private void textBoxFind_TextChanged(object sender, EventArgs e)
         {
             string Sql = "select WorkerNum,Name,Family,WorkerID,StatusCode from Workers where WorkerNum like @Find or Name like @Find or Family like @Find order by WorkerNum";
-            SqlDataAdapter DA = new SqlDataAdapter(Sql, ClassPubVars.ConnStr);
-            DA.SelectCommand.Parameters.AddWithValue("@Find", "%" + textBoxFind.Text + "%");
-            DataTable TB = new DataTable();
-            DA.Fill(TB);
-            dataGridView1.DataSource = TB;
+            dataGridView1.DataSource = new ClassDbGetSet().GetTable(Sql, "@Find", "%" + textBoxFind.Text + "%");
             ClassGrids CG = new ClassGrids("he", ClassPubVars.CompName, null, "Text");
             CG.UpColInGrid(dataGridView1, "WorkerNum", "מספר עובד", 60, "Arial", 8, "", true);
             CG.UpColInGrid(dataGridView1, "Name", "שם", 100, "Arial", 8, "", true);

@@ -1,6 +1,4 @@
 using System;
-using System.Data;
-using System.Data.SqlClient;
 using System.Windows.Forms;
 using SlimGrid;
 using SlimMath;
@@ -22,11 +20,7 @@ namespace SyncWS
         {
             string Sql = "select H.WorkDay,H.WorkerNum,W.Name,W.Family,H.HourIn,H.HourOut from WorkSched_Hours H left join Workers W on W.WorkerNum=H.WorkerNum " +
                 "where H.WorkDay < @Today and (H.HourIn Is Null or H.HourOut Is Null) order by H.WorkDay,H.WorkerNum";
-            SqlDataAdapter DA = new SqlDataAdapter(Sql, ClassPubVars.ConnStr);
-            DA.SelectCommand.Parameters.AddWithValue("@Today", new ClassDates().ConvertDateToSqlDate(DateTime.Now));
-            DataTable TB = new DataTable();
-            DA.Fill(TB);
-            dataGridView1.DataSource = TB;
+            dataGridView1.DataSource = new ClassDbGetSet().GetTable(Sql, "@Today", new ClassDates().ConvertDateToSqlDate(DateTime.Now));
             ClassGrids CG = new ClassGrids("he", ClassPubVars.CompName, null, "Text");
             CG.UpColInGrid(dataGridView1, "WorkDay", "תאריך", 80, "Arial", 8, "dd/MM/yyyy", true);
             CG.UpColInGrid(dataGridView1, "WorkerNum", "מספר עובד", 60, "Arial", 8, "", true);
