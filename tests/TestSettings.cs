@@ -41,6 +41,7 @@ static class TestSettings
         ini.IniWriteValue("SqlServer", "Password", "stand-in");
         ini.IniWriteValue("DataBase", "DataBaseName", "T" + Guid.NewGuid().ToString("N"));
         ini.IniWriteValue("Folders", "MainFolder", Folder);
+        ini.IniWriteValue("TCPIP", "IPAddress", "127.0.0.1");
         Program.InitParams();
         Program.InitSyncSettings();
         if (withSchema) Exec(File.ReadAllText("schema.sql"));
