@@ -71,18 +71,20 @@ public class NotifyTests
         TestSettings.NewDatabase(true,
             "insert into Workers (WorkerNum,Name,Family,WorkerID,StatusCode) values (1,'Dana','Levi','111',0),(2,'Avi','Cohen','222',0),(3,'Old','Gone','333',1)",
             "insert into WorkSched (WorkerNum,DayFullDate,DayOffType,Hours) values (1,'" + Day(0) + "',0,8),(1,'" + Day(1) + "',0,NULL),(1,'" + Day(2) + "',0,0),(2,'" + Day(0) + "',2,NULL)");
-        Form Frm = new Form();
-        DataGridView Grid = new DataGridView();
-        Frm.Controls.Add(Grid);
-        SqlConnection CN = new SqlConnection(ClassPubVars.ConnStr), CN2 = new SqlConnection(ClassPubVars.ConnStr);
-        new ClassDbGetSet().GetWorkersDidntMakeEntranceInPeriod(CN, CN2, DateTime.Today, DateTime.Today.AddDays(2), Grid, new ProgressBar());
+        FormNotify Frm = new FormNotify();
+        DataGridView Grid = (DataGridView)TestSettings.Field(Frm, "dataGridView1");
+        ClassDbGetSet CDGS = (ClassDbGetSet)TestSettings.Field(Frm, "CDGS");
+        SqlConnection CN = (SqlConnection)TestSettings.Field(Frm, "CN"), CN2 = (SqlConnection)TestSettings.Field(Frm, "CN2");
+        ProgressBar Bar = (ProgressBar)TestSettings.Field(Frm, "progressBar1");
+        CDGS.GetWorkersDidntMakeEntranceInPeriod(CN, CN2, DateTime.Today, DateTime.Today.AddDays(2), Grid, Bar);
         DataTable TB = (DataTable)Grid.DataSource;
         Assert.Equal(new[] { "1 Dana Levi", "1 Dana Levi", "2 Avi Cohen", "2 Avi Cohen" }, TB.Rows.Cast<DataRow>().Select(r => r["WorkerNum"] + " " + r["WorkerName"]));
         Assert.Equal(DateTime.Today.AddDays(1).ToShortDateString(), TB.Rows[0]["WorkDay"]);
         Assert.Equal("מספר עובד", Grid.Columns["WorkerNum"].HeaderText);
+        Assert.Equal(4, Grid.Rows.Count);
 
-        new ClassDbGetSet().GetWorkersDidntMakeEntranceInPeriod(CN, CN2, DateTime.Today, DateTime.Today.AddDays(-1), Grid, new ProgressBar());
-        Assert.Empty(((DataTable)Grid.DataSource).Rows);
+        CDGS.GetWorkersDidntMakeEntranceInPeriod(CN, CN2, DateTime.Today, DateTime.Today.AddDays(-1), Grid, Bar);
+        Assert.Equal(0, Grid.Rows.Count);
         Frm.Dispose();
     }
 

@@ -210,6 +210,7 @@ namespace SyncWS
             // 
             // dataGridView1
             // 
+            this.dataGridView1.AllowUserToAddRows = false;
             this.dataGridView1.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dataGridView1.Location = new System.Drawing.Point(65, 11);
             this.dataGridView1.Margin = new System.Windows.Forms.Padding(2);
