@@ -76,7 +76,6 @@ namespace SlimPrinting
             for (; NextRow < DV.Rows.Count && Y + LineHeight <= RowsBottom; NextRow++)
             {
                 DataGridViewRow Row = DV.Rows[NextRow];
-                if (Row.IsNewRow) continue;
                 DrawRow(e.Graphics, Cols.Select(c => Convert.ToString(Row.Cells[c.Index].FormattedValue)), Cols, Scale, M.Right, Y, TextFont, RightToLeft);
                 Y += LineHeight;
             }
@@ -86,7 +85,7 @@ namespace SlimPrinting
                 e.Graphics.DrawString(Footer, TextFont, Brushes.Black, M.Right, Y, RightToLeft);
                 Y += LineHeight;
             }
-            e.HasMorePages = NextRow < DV.Rows.Count && !DV.Rows[NextRow].IsNewRow;
+            e.HasMorePages = NextRow < DV.Rows.Count;
         }
 
         private static void DrawRow(Graphics G, IEnumerable<string> Cells, List<DataGridViewColumn> Cols, float Scale, float Right, float Y, Font F, StringFormat SF)
