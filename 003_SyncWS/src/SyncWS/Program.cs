@@ -105,10 +105,10 @@ namespace SyncWS
                         ClassPubVars.CompMail = ModulSettingsRead["CompMail"].ToString();
                         ClassPubVars.DocDownRem = ModulSettingsRead["DocDownRem"].ToString();
 
-                        // A value that does not parse, including an empty one, makes TryParse
-                        // store 0 here.
-                        if (ModulSettingsRead["WorkYear"] != null) int.TryParse(ModulSettingsRead["WorkYear"].ToString(), out ClassPubVars.GlobalYear);
-                        if (ModulSettingsRead["WorkMonth"] != null) int.TryParse(ModulSettingsRead["WorkMonth"].ToString(), out ClassPubVars.GlobalMonth);
+                        // A NULL column keeps the current-date default; a value that does not
+                        // parse, including an empty one, makes TryParse store 0 here.
+                        if (ModulSettingsRead["WorkYear"] != DBNull.Value) int.TryParse(ModulSettingsRead["WorkYear"].ToString(), out ClassPubVars.GlobalYear);
+                        if (ModulSettingsRead["WorkMonth"] != DBNull.Value) int.TryParse(ModulSettingsRead["WorkMonth"].ToString(), out ClassPubVars.GlobalMonth);
                         //סיסמת מנהל
                         if (ModulSettingsRead["AdminPassword"] != null) ClassPubVars.AdminPassword = ModulSettingsRead["AdminPassword"].ToString();
                         //סיסמת עורך נוכחות
