@@ -54,9 +54,6 @@ namespace SyncWS
                 if (CDB.CheckIfTableHasRowsByCondition(CN, "WorkSched_Hours", "(WorkDay <'" + sMath.ConvertDateToSqlDate(DateTime.Now) + "') And ((HourIn Is Null) or (HourOut Is Null))"))
                 {
                     notifyIcon1.ShowBalloonTip(10000, "שים לב ישנן עובדים שלא ביצעו כניסה/יציאה (לבדיקה יש לכנס לדוחות) .", "חסר כניסה/יציאה", ToolTipIcon.Warning);
-                    // Sleep runs on the UI thread, so the form, the tray menu and the timer are
-                    // all held for the full ten seconds the balloon is shown.
-                    System.Threading.Thread.Sleep(10000);
                 }
             }
         }
