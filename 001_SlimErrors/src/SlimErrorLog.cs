@@ -27,22 +27,21 @@ namespace SlimErrors
         //============ Append a text and line End To the Based text File =========
         public void AppendLineToTextFile(string FilePAth, string LineStr)
         {
-            string buffer = FilePAth;
             // Every exception is swallowed, so a failed write never reaches the caller and the
             // entry is lost.
             try
             {
-                if ((!System.IO.File.Exists(buffer)))
+                if (!System.IO.File.Exists(FilePAth))
                 {
                     // Create a file to write to.
-                    using (System.IO.StreamWriter sw = System.IO.File.CreateText(buffer))
+                    using (System.IO.StreamWriter sw = System.IO.File.CreateText(FilePAth))
                     {
 
 
                     }
 
                 }
-                using (System.IO.StreamWriter sw = System.IO.File.AppendText(buffer))
+                using (System.IO.StreamWriter sw = System.IO.File.AppendText(FilePAth))
                 {
                     // WriteLine ends each entry with a line break, giving one entry per line.
                     sw.WriteLine(LineStr);
