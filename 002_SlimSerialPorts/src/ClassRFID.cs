@@ -69,8 +69,7 @@ namespace SlimSerialPorts
         private void Fun_IsDataReceived(String data)
         {
             var cnv = new SlimMath.ClassNumbers();
-            var s = cnv.ConvertHexToDec(data);
-            ReadValue = s.ToString();
+            ReadValue = cnv.ConvertHexToDec(data).ToString();
             txtDest.Text = ReadValue;
         }
 
