@@ -76,8 +76,6 @@ namespace SyncWS
 
         private void עובדיםToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ClassDB CDB = new ClassDB();
-            SqlConnection CN = new SqlConnection(ClassPubVars.ConnStr);
             // The admin password prompt appears only when a non-blank password is configured.
             // Cancelling it stops the employee index from opening.
             if (ClassPubVars.AdminPassword.Trim() != "")
@@ -122,7 +120,7 @@ namespace SyncWS
         /// </summary>
         private void הגדרתהתחברותToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            FormConnectSettings FCS = new FormConnectSettings("WorkSchedule", Application.StartupPath.ToString(), ClassPubVars.inifileSettings);
+            FormConnectSettings FCS = new FormConnectSettings("WorkSchedule", Application.StartupPath, ClassPubVars.inifileSettings);
             FCS.ShowDialog();
             if (FCS.DialogResult == DialogResult.OK)
             {
